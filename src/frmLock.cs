@@ -40,7 +40,7 @@ namespace lanteto
         private enum Stati { attesa, avvertimento, ultimaAttesa, blocco} ;
 		private System.ComponentModel.IContainer components = null;
 
-        private string messaggioRiposo = "É\u0090 ora di staccare";
+        private string messaggioRiposo = "É ora di staccare";
         private string messaggioBasta = "É ora di chiudere";
 
         private DateTime istanteProssimoEvento;
@@ -277,8 +277,8 @@ namespace lanteto
             }
             else
             {
-                // Any close other than session end only hides the form, so the tray icon and timer
-                // keep running.
+                // Any close other than session end or Uscita only hides the form, so the tray icon
+                // and timer keep running.
                 e.Cancel = true; // don't close; only minimize                                      
                 MinimizeInTray();
                 this.Visible = false;
@@ -317,9 +317,10 @@ namespace lanteto
             DateTime ora = DateTime.Now;
             // A gap since the previous tick longer than the rest period means ticks stopped, e.g.
             // during sleep or hibernation, so that counts as rest and the active period restarts.
+            // During a lock the deadline is the lock's end, which stands.
             if (ora.Subtract(ultimoTempo)> Par.TempoBloccato)
             {
-                istanteProssimoEvento = System.DateTime.Now.Add(Par.TempoAttivo);
+                if (stato != Stati.blocco) istanteProssimoEvento = System.DateTime.Now.Add(Par.TempoAttivo);
                 notifyIcon1.Text = "Reset per ibernamento";
                 Console.Beep(1000, 150);
                 TimeSpan ts = DateTime.Now.Subtract(ultimoTempo);
@@ -327,11 +328,12 @@ namespace lanteto
             }
 
             // Counts down by 2000 ms per tick. Only the keyboard and mouse hook handlers refill
-            // it, so reaching zero means no input for one full rest period.
+            // it, so reaching zero means no input for one full rest period. As above, a lock keeps
+            // its own end.
             TempoRimastoWatchdog -= this.timer1.Interval;
             if (TempoRimastoWatchdog <= 0)
             {
-                istanteProssimoEvento = System.DateTime.Now.Add(Par.TempoAttivo);
+                if (stato != Stati.blocco) istanteProssimoEvento = System.DateTime.Now.Add(Par.TempoAttivo);
                 notifyIcon1.Text = "Reset per inattività";
                 // Beeps only on the first idle tick. Any tick with remaining watchdog time re-arms
                 // the beep.
@@ -360,7 +362,7 @@ namespace lanteto
                 {
                     case Stati.attesa:
                         notifyIcon1.Text = strTempoRimasto();
-                        if (istanteProssimoEvento > Par.OraLimite)
+                        if (Par.AbilitaOrarioLimite && istanteProssimoEvento > Par.OraLimite)
                         {
                             // With the cutoff at 19:00 and a 1 min warning, the warning starts at
                             // 18:58:48.
@@ -542,6 +544,7 @@ namespace lanteto
 
         private void uscitaToolStripMenuItem1_Click(object sender, System.EventArgs e)
         {
+            endSessionPending = true;
             Application.Exit();
         }
 

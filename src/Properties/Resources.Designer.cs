@@ -1,0 +1,32 @@
+namespace lanteto.Properties {
+    
+    
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("lanteto.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static global::System.Drawing.Icon TakeARest_Croce {
+            get {
+                return ((global::System.Drawing.Icon)(ResourceManager.GetObject("TakeARest_Croce")));
+            }
+        }
+        
+        internal static global::System.Drawing.Icon TakeARest_SenzaCroce {
+            get {
+                return ((global::System.Drawing.Icon)(ResourceManager.GetObject("TakeARest_SenzaCroce")));
+            }
+        }
+    }
+}
