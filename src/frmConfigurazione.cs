@@ -34,7 +34,7 @@ namespace lanteto
         
         void btnSalva_Click(object sender, EventArgs e)
         {
-            impostaParametri();
+            if (!impostaParametri()) return;
 
             Par.Salva();
             Changed = true;
@@ -46,7 +46,7 @@ namespace lanteto
         /// </summary>
         void btnAttivaEChiudi_Click(object sender, EventArgs e)
         {
-            impostaParametri();
+            if (!impostaParametri()) return;
 
             Changed = true;
             Console.WriteLine("Modifiche attivate");
@@ -56,9 +56,9 @@ namespace lanteto
         /// <summary>
         /// Only hours, minutes and seconds are read back, so each span stays under 24 hours. Empty
         /// or non-numeric minutes make Convert.ToInt32 throw; after the message, fields set before
-        /// it keep their new values.
+        /// it keep their new values, and false tells the caller not to save or close.
         /// </summary>
-        void impostaParametri()
+        bool impostaParametri()
         {
             try
             {
@@ -70,10 +70,12 @@ namespace lanteto
                 // 21:00 the next day.
                 if (Par.OraLimite < DateTime.Now) Par.OraLimite = Par.OraLimite.AddDays(1);                     //se per caso si vuole rendere attivo in ora successiva
                 Par.TempoOffOraLimite = Convert.ToInt32(txtTempoOffOraLimite.Text);
+                return true;
             }
             catch
             {
                 MessageBox.Show("Formato di qualcuno dei dati non valido\nScrivere i dati in modo corretto", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
         

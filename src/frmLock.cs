@@ -317,23 +317,24 @@ namespace lanteto
             DateTime ora = DateTime.Now;
             // A gap since the previous tick longer than the rest period means ticks stopped, e.g.
             // during sleep or hibernation, so that counts as rest and the active period restarts.
-            // During a lock the deadline is the lock's end, which stands.
+            // During a lock the deadline is the lock's end, which stands; any other state goes back
+            // to attesa.
             if (ora.Subtract(ultimoTempo)> Par.TempoBloccato)
             {
-                if (stato != Stati.blocco) istanteProssimoEvento = System.DateTime.Now.Add(Par.TempoAttivo);
+                if (stato != Stati.blocco) { istanteProssimoEvento = System.DateTime.Now.Add(Par.TempoAttivo); stato = Stati.attesa; }
                 notifyIcon1.Text = "Reset per ibernamento";
                 Console.Beep(1000, 150);
                 TimeSpan ts = DateTime.Now.Subtract(ultimoTempo);
                 Console.WriteLine("Ibernamento per "+ts.TotalSeconds+" s");
             }
 
-            // Counts down by 2000 ms per tick. Only the keyboard and mouse hook handlers refill
-            // it, so reaching zero means no input for one full rest period. As above, a lock keeps
-            // its own end.
-            TempoRimastoWatchdog -= this.timer1.Interval;
+            // Counts down by 2000 ms per tick while ResetSeInattivo is on. Only the keyboard and
+            // mouse hook handlers refill it, so reaching zero means no input for one full rest
+            // period. As above, a lock keeps its own end.
+            if (Par.ResetSeInattivo) TempoRimastoWatchdog -= this.timer1.Interval;
             if (TempoRimastoWatchdog <= 0)
             {
-                if (stato != Stati.blocco) istanteProssimoEvento = System.DateTime.Now.Add(Par.TempoAttivo);
+                if (stato != Stati.blocco) { istanteProssimoEvento = System.DateTime.Now.Add(Par.TempoAttivo); stato = Stati.attesa; }
                 notifyIcon1.Text = "Reset per inattività";
                 // Beeps only on the first idle tick. Any tick with remaining watchdog time re-arms
                 // the beep.
@@ -561,15 +562,16 @@ namespace lanteto
                // refills the watchdog twice.
                if (Par.ResetSeInattivo)
                {
-                   HookManager.MouseClick += HookManager_MouseClick;
-                   HookManager.KeyPress += HookManager_KeyPress;
+                   globalEventProvider1.MouseClick += HookManager_MouseClick;
+                   globalEventProvider1.KeyPress += HookManager_KeyPress;
                }
                else
                {
-                   HookManager.MouseClick -= HookManager_MouseClick;
-                   HookManager.KeyPress -= HookManager_KeyPress;
+                   globalEventProvider1.MouseClick -= HookManager_MouseClick;
+                   globalEventProvider1.KeyPress -= HookManager_KeyPress;
                }
            }
+           fConfig.Dispose();
         }
 
         private void resettabileToolStripMenuItem_Click(object sender, System.EventArgs e)

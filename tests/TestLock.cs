@@ -83,20 +83,24 @@ namespace lanteto.Test
         [Theory]
         [InlineData("inattività")]
         [InlineData("ibernamento")]
-        public void Blocco_FinisceAllaSuaOraAncheDopoUnReset(string reset)
+        public void Reset_IlBloccoFinisceAllaSuaOraLUltimaAttesaTornaInAttesa(string reset)
         {
             using (frmLock f = NuovoLock())
             {
-                Imposta(f, "stato", "blocco");
-                Chiama(f, "mostraPagina", "É ora di staccare");
-                Imposta(f, "istanteProssimoEvento", DateTime.Now.AddSeconds(-1));
-                if (reset == "inattività") Imposta(f, "TempoRimastoWatchdog", 0);
-                else Imposta(f, "ultimoTempo", DateTime.Now - Par.TempoBloccato - TimeSpan.FromSeconds(5));
+                foreach (string stato in new[] { "blocco", "ultimaAttesa" })
+                {
+                    Imposta(f, "stato", stato);
+                    Imposta(f, "istanteProssimoEvento", DateTime.Now.AddSeconds(stato == "blocco" ? -1 : 1));
+                    if (stato == "blocco") Chiama(f, "mostraPagina", "É ora di staccare");
+                    if (reset == "inattività") Imposta(f, "TempoRimastoWatchdog", 0);
+                    else Imposta(f, "ultimoTempo", DateTime.Now - Par.TempoBloccato - TimeSpan.FromSeconds(5));
 
-                Tick(f);
+                    Tick(f);
 
-                Assert.False(f.Visible);
-                Assert.Equal("attesa", Stato(f));
+                    Assert.False(f.Visible);
+                    Assert.Equal("attesa", Stato(f));
+                }
+                Assert.InRange(TraQuanto(f).TotalMinutes, 9.9, 10);
             }
         }
 
@@ -240,6 +244,7 @@ namespace lanteto.Test
                     frmConfigurazione configurazione = Application.OpenForms.OfType<frmConfigurazione>().FirstOrDefault();
                     if (configurazione == null) return false;
                     Campo<CheckBox>(configurazione, "chkResettabile").Checked = false;
+                    Campo<CheckBox>(configurazione, "chkResetSeInattivo").Checked = false;
                     Campo<Button>(configurazione, "btnSalvaEChiudi").PerformClick();
                     return true;
                 });
@@ -247,6 +252,11 @@ namespace lanteto.Test
                 Assert.Equal("attesa", Stato(f));
                 Assert.InRange(TraQuanto(f).TotalSeconds, 597, 598);
                 Assert.False(Campo<ToolStripItem>(f, "resettabileToolStripMenuItem").Enabled);
+
+                // Without ResetSeInattivo, a rest period with no input restarts nothing.
+                Imposta(f, "TempoRimastoWatchdog", 2000);
+                Tick(f);
+                Assert.InRange(TraQuanto(f).TotalSeconds, 595, 598);
             }
         }
 
