@@ -90,7 +90,7 @@ namespace lanteto.Test
                 foreach (string stato in new[] { "blocco", "ultimaAttesa" })
                 {
                     Imposta(f, "stato", stato);
-                    Imposta(f, "istanteProssimoEvento", DateTime.Now.AddSeconds(stato == "blocco" ? -1 : 1));
+                    Imposta(f, "istanteProssimoEvento", DateTime.Now.AddSeconds(-1));
                     if (stato == "blocco") Chiama(f, "mostraPagina", "É ora di staccare");
                     if (reset == "inattività") Imposta(f, "TempoRimastoWatchdog", 0);
                     else Imposta(f, "ultimoTempo", DateTime.Now - Par.TempoBloccato - TimeSpan.FromSeconds(5));
