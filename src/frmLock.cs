@@ -22,7 +22,7 @@ namespace lanteto
 		private System.Windows.Forms.ContextMenuStrip contextMenu;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.ToolStripMenuItem uscitaToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem configuraToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem1;
         private System.Windows.Forms.PictureBox picVietato;
         private System.Windows.Forms.Label lblPrompt;
@@ -66,8 +66,8 @@ namespace lanteto
 			//
 			InitializeComponent();
             globalEventProvider1 = new GlobalEventProvider();
-            globalEventProvider1.MouseClick+=new System.Windows.Forms.MouseEventHandler(HookManager_MouseClick);
-            globalEventProvider1.KeyPress+=new System.Windows.Forms.KeyPressEventHandler(HookManager_KeyPress);
+            globalEventProvider1.MouseClick+=new System.Windows.Forms.MouseEventHandler(globalEventProvider1_MouseClick);
+            globalEventProvider1.KeyPress+=new System.Windows.Forms.KeyPressEventHandler(globalEventProvider1_KeyPress);
             Par.leggiFile();
 
             if (!Par.Resettabile) resettabileToolStripMenuItem.Enabled = false;
@@ -91,7 +91,7 @@ namespace lanteto
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmLock));
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.contextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.configuraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.abilitaDisabilitaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tempoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.resettabileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -119,7 +119,7 @@ namespace lanteto
             // contextMenu
             // 
             this.contextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem2,
+            this.configuraToolStripMenuItem,
             this.abilitaDisabilitaToolStripMenuItem,
             this.tempoToolStripMenuItem,
             this.resettabileToolStripMenuItem,
@@ -128,12 +128,12 @@ namespace lanteto
             this.contextMenu.Name = "contextMenu1";
             this.contextMenu.Size = new System.Drawing.Size(161, 136);
             // 
-            // toolStripMenuItem2
+            // configuraToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(160, 22);
-            this.toolStripMenuItem2.Text = "Configura";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.configuraToolStripMenuItem.Name = "configuraToolStripMenuItem";
+            this.configuraToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
+            this.configuraToolStripMenuItem.Text = "Configura";
+            this.configuraToolStripMenuItem.Click += new System.EventHandler(this.configuraToolStripMenuItem_Click);
             // 
             // abilitaDisabilitaToolStripMenuItem
             // 
@@ -234,7 +234,7 @@ namespace lanteto
             this.Name = "frmLock";
             this.Text = "LaunchPlanner";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.frmLaunchPlanner_Load);
+            this.Load += new System.EventHandler(this.frmLock_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmLock_KeyDown);
             this.contextMenu.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.picAmmesso)).EndInit();
@@ -264,7 +264,7 @@ namespace lanteto
 
 
 
-		private void frmLaunchPlanner_Load(object sender, System.EventArgs e)
+		private void frmLock_Load(object sender, System.EventArgs e)
 		{
         MinimizeInTray();
 		}
@@ -549,7 +549,7 @@ namespace lanteto
             Application.Exit();
         }
 
-        private void toolStripMenuItem1_Click(object sender, System.EventArgs e)
+        private void configuraToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
            frmConfigurazione fConfig = new frmConfigurazione();
            fConfig.ShowDialog(); 
@@ -562,13 +562,13 @@ namespace lanteto
                // refills the watchdog twice.
                if (Par.ResetSeInattivo)
                {
-                   globalEventProvider1.MouseClick += HookManager_MouseClick;
-                   globalEventProvider1.KeyPress += HookManager_KeyPress;
+                   globalEventProvider1.MouseClick += globalEventProvider1_MouseClick;
+                   globalEventProvider1.KeyPress += globalEventProvider1_KeyPress;
                }
                else
                {
-                   globalEventProvider1.MouseClick -= HookManager_MouseClick;
-                   globalEventProvider1.KeyPress -= HookManager_KeyPress;
+                   globalEventProvider1.MouseClick -= globalEventProvider1_MouseClick;
+                   globalEventProvider1.KeyPress -= globalEventProvider1_KeyPress;
                }
            }
            fConfig.Dispose();
@@ -585,14 +585,14 @@ namespace lanteto
             nascondiPagina();
         }
 
-        private void HookManager_KeyPress(object sender, KeyPressEventArgs e)
+        private void globalEventProvider1_KeyPress(object sender, KeyPressEventArgs e)
         {
             TempoRimastoWatchdog = Par.TempoBloccatoTotalMilliseconds;
         }
 
 
 
-        private void HookManager_MouseClick(object sender, MouseEventArgs e)
+        private void globalEventProvider1_MouseClick(object sender, MouseEventArgs e)
         {
             TempoRimastoWatchdog = Par.TempoBloccatoTotalMilliseconds;
         }

@@ -239,7 +239,7 @@ namespace lanteto.Test
             using (frmLock f = NuovoLock())
             {
                 Imposta(f, "stato", "blocco");
-                bool chiuso = ConTimer(() => Clic(f, "toolStripMenuItem2"), () =>
+                bool chiuso = ConTimer(() => Clic(f, "configuraToolStripMenuItem"), () =>
                 {
                     frmConfigurazione configurazione = Application.OpenForms.OfType<frmConfigurazione>().FirstOrDefault();
                     if (configurazione == null) return false;
