@@ -33,7 +33,7 @@ namespace lanteto
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmConfigurazione));
-            this.btnSalvaEChiudi = new System.Windows.Forms.Button();
+            this.btnAttivaEChiudi = new System.Windows.Forms.Button();
             this.btnSalva = new System.Windows.Forms.Button();
             this.chkAbilitato = new System.Windows.Forms.CheckBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -57,17 +57,17 @@ namespace lanteto
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.SuspendLayout();
             // 
-            // btnSalvaEChiudi
+            // btnAttivaEChiudi
             // 
-            this.btnSalvaEChiudi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSalvaEChiudi.Location = new System.Drawing.Point(288, 193);
-            this.btnSalvaEChiudi.Name = "btnSalvaEChiudi";
-            this.btnSalvaEChiudi.Size = new System.Drawing.Size(65, 37);
-            this.btnSalvaEChiudi.TabIndex = 9;
-            this.btnSalvaEChiudi.Text = "Attiva e chiudi";
-            this.toolTip.SetToolTip(this.btnSalvaEChiudi, "NON salva! ");
-            this.btnSalvaEChiudi.UseVisualStyleBackColor = true;
-            this.btnSalvaEChiudi.Click += new System.EventHandler(this.btnAttivaEChiudi_Click);
+            this.btnAttivaEChiudi.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAttivaEChiudi.Location = new System.Drawing.Point(288, 193);
+            this.btnAttivaEChiudi.Name = "btnAttivaEChiudi";
+            this.btnAttivaEChiudi.Size = new System.Drawing.Size(65, 37);
+            this.btnAttivaEChiudi.TabIndex = 9;
+            this.btnAttivaEChiudi.Text = "Attiva e chiudi";
+            this.toolTip.SetToolTip(this.btnAttivaEChiudi, "NON salva! ");
+            this.btnAttivaEChiudi.UseVisualStyleBackColor = true;
+            this.btnAttivaEChiudi.Click += new System.EventHandler(this.btnAttivaEChiudi_Click);
             // 
             // btnSalva
             // 
@@ -144,7 +144,7 @@ namespace lanteto
             this.btnChiudi.Text = "Chiudi";
             this.toolTip.SetToolTip(this.btnChiudi, "Chiude la finestra senza rendere attive le modifiche fatte");
             this.btnChiudi.UseVisualStyleBackColor = true;
-            this.btnChiudi.Click += new System.EventHandler(this.btnChiudi_Click_1);
+            this.btnChiudi.Click += new System.EventHandler(this.btnChiudi_Click);
             // 
             // chkSuona
             // 
@@ -205,7 +205,7 @@ namespace lanteto
             this.toolTip.SetToolTip(this.chkResetSeInattivo, "Abilita il reset del tempo rimasto se il computer rimane inattivo per un tempo mag" +
         "giore del  tempo di intervento del programma");
             this.chkResetSeInattivo.UseVisualStyleBackColor = true;
-            this.chkResetSeInattivo.CheckedChanged += new System.EventHandler(this.chkStopInattivo_CheckedChanged);
+            this.chkResetSeInattivo.CheckedChanged += new System.EventHandler(this.chkResetSeInattivo_CheckedChanged);
             // 
             // txtTempoOffOraLimite
             // 
@@ -320,7 +320,7 @@ namespace lanteto
             this.Controls.Add(this.label1);
             this.Controls.Add(this.chkAbilitato);
             this.Controls.Add(this.btnSalva);
-            this.Controls.Add(this.btnSalvaEChiudi);
+            this.Controls.Add(this.btnAttivaEChiudi);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmConfigurazione";
             this.Text = "Configurazione";
@@ -330,7 +330,7 @@ namespace lanteto
         }
         #endregion
   
-        private System.Windows.Forms.Button btnSalvaEChiudi;
+        private System.Windows.Forms.Button btnAttivaEChiudi;
         private System.Windows.Forms.Button btnSalva;
         private System.Windows.Forms.CheckBox chkAbilitato;
         private System.Windows.Forms.Label label1;

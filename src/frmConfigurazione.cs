@@ -79,7 +79,7 @@ namespace lanteto
             }
         }
         
-        void btnChiudi_Click_1(object sender, EventArgs e)
+        void btnChiudi_Click(object sender, EventArgs e)
         {
             Changed = true;
             this.Close();
@@ -104,7 +104,7 @@ namespace lanteto
             Par.Resettabile = chkResettabile.Checked;
         }
         
-        void chkStopInattivo_CheckedChanged(object sender, EventArgs e)
+        void chkResetSeInattivo_CheckedChanged(object sender, EventArgs e)
         {
             Par.ResetSeInattivo = chkResetSeInattivo.Checked;
         }

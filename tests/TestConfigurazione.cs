@@ -40,7 +40,7 @@ namespace lanteto.Test
             {
                 Campo<TextBox>(configurazione, "txtTempoOffOraLimite").Text = "45";
                 configurazione.Show();
-                Campo<Button>(configurazione, "btnSalvaEChiudi").PerformClick();
+                Campo<Button>(configurazione, "btnAttivaEChiudi").PerformClick();
                 Assert.Equal(45, Par.TempoOffOraLimite);
                 Assert.False(File.Exists(FileImpostazioni));
                 Assert.True(configurazione.IsDisposed);
@@ -63,7 +63,7 @@ namespace lanteto.Test
             {
                 Campo<TextBox>(configurazione, "txtTempoOffOraLimite").Text = "trenta";
                 configurazione.Show();
-                bool messaggio = ConTimer(() => Campo<Button>(configurazione, "btnSalvaEChiudi").PerformClick(), () =>
+                bool messaggio = ConTimer(() => Campo<Button>(configurazione, "btnAttivaEChiudi").PerformClick(), () =>
                 {
                     Form errore = Application.OpenForms.Cast<Form>().FirstOrDefault(aperto => aperto.Text == "Errore");
                     if (errore == null) return false;

@@ -245,7 +245,7 @@ namespace lanteto.Test
                     if (configurazione == null) return false;
                     Campo<CheckBox>(configurazione, "chkResettabile").Checked = false;
                     Campo<CheckBox>(configurazione, "chkResetSeInattivo").Checked = false;
-                    Campo<Button>(configurazione, "btnSalvaEChiudi").PerformClick();
+                    Campo<Button>(configurazione, "btnAttivaEChiudi").PerformClick();
                     return true;
                 });
                 Assert.True(chiuso);
