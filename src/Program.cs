@@ -28,10 +28,9 @@ namespace lanteto
             
            
             //programma vero e e proprio
-            frmLock frmlock = new frmLock();
             // Starts only after the about form is closed; the application ends when the lock form
             // closes.
-            Application.Run(frmlock);
+            Application.Run(new frmLock());
 
         }
 	}

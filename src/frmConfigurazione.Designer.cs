@@ -1,4 +1,3 @@
-using lanteto.Properties;
 namespace lanteto
 {
     partial class frmConfigurazione

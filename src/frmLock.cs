@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Reflection;
-using lanteto;
 
 using Gma.UserActivityMonitor;
 using lanteto.Properties;
@@ -45,7 +44,6 @@ namespace lanteto
 
         private DateTime istanteProssimoEvento;
 		private DateTime ultimoTempo=DateTime.Now;
-        private TimeSpan tempoRimasto;
 		private Stati stato;
         private Par.TipiEventi tipoProssimoEvento;
 
@@ -324,8 +322,7 @@ namespace lanteto
                 if (stato != Stati.blocco) { istanteProssimoEvento = System.DateTime.Now.Add(Par.TempoAttivo); stato = Stati.attesa; }
                 notifyIcon1.Text = "Reset per ibernamento";
                 Console.Beep(1000, 150);
-                TimeSpan ts = DateTime.Now.Subtract(ultimoTempo);
-                Console.WriteLine("Ibernamento per "+ts.TotalSeconds+" s");
+                Console.WriteLine("Ibernamento per "+DateTime.Now.Subtract(ultimoTempo).TotalSeconds+" s");
             }
 
             // Counts down by 2000 ms per tick while ResetSeInattivo is on. Only the keyboard and
@@ -642,8 +639,6 @@ namespace lanteto
             {
                 picVietato.Visible = true;
                 picAmmesso.Visible = false;
-
-                Assembly _assembly = Assembly.GetExecutingAssembly();
 
                 notifyIcon1.Icon = Resources.TakeARest_Croce;
             }
